@@ -1,0 +1,13 @@
+using System;
+using System.Windows.Forms;
+
+namespace MapPacker
+{
+    public partial class Help : Form
+    {
+        public Help()
+        {
+            InitializeComponent();
+        }
+    }
+}
