@@ -39,7 +39,7 @@ namespace MapPacker
 
                 tmp = MSearchForSteam.FileName;
             }
-            else tmp = tmp.Replace('/', '\\');
+            tmp = tmp.Replace('/', '\\');
             
             return tmp;
         }
@@ -50,7 +50,7 @@ namespace MapPacker
             string[] files = Directory.GetFiles(dowdir, "*.module", SearchOption.AllDirectories);
             foreach (string file in files)
             {
-                StringExt tmp = new StringExt(file);
+                StringExt tmp = new StringExt(file.Replace('/', '\\'));
                 string name = tmp.GetAfterLast('\\');
                 MModsBox.Items.Add(name);
             }
