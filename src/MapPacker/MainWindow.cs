@@ -121,8 +121,11 @@ namespace MapPacker
 
                 File.WriteAllText(dowdir + @"\Tools\bin\pack_attrib.bat", Attrib_Bat_Content);
 
-                Process Script = Process.Start(dowdir + @"\Tools\Bin\pack_data.bat");
-                Process Script2 = Process.Start(dowdir + @"\Tools\Bin\pack_attrib.bat");
+                ProcessStartInfo ScriptInfo = new ProcessStartInfo("cmd.exe", "/c pack_data.bat");
+                ScriptInfo.WorkingDirectory = dowdir + @"\Tools\bin";
+                Process Script = Process.Start(ScriptInfo);
+                ScriptInfo.Arguments = "/c pack_attrib.bat";
+                Process Script2 = Process.Start(ScriptInfo);
 
                 while (!Script.HasExited || !Script2.HasExited)
                 { }
