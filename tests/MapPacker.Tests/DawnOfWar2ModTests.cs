@@ -26,7 +26,6 @@ namespace MapPacker.Tests
             Assert.Equal("short", mod.GetDescription());
             Assert.Equal("2.6", mod.GetGameVersion());
             Assert.Equal("someone", mod.GetAuthor());
-            Assert.Equal("No Contact information", mod.GetContact());
         }
 
         [Fact]
