@@ -102,7 +102,7 @@ namespace NSStringExt
         public string GetBeforeLast(char search_chr)
         {
             int counter = 0;
-            int pos = 0;
+            int pos = str.Length;
 
             char[] chars = str.ToCharArray();
 
@@ -124,7 +124,7 @@ namespace NSStringExt
         public string GetBeforeFirst(char search_chr)
         {
             int counter = 0;
-            int pos = 0;
+            int pos = str.Length;
 
             char[] chars = str.ToCharArray();
 

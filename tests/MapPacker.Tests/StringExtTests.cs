@@ -25,6 +25,8 @@ namespace MapPacker.Tests
 
             Assert.Equal("mod.module", name.GetAfterLast('\\'));
             Assert.Equal("mod.module", name.GetAfterFirst('\\'));
+            Assert.Equal("mod.module", name.GetBeforeLast('\\'));
+            Assert.Equal("mod.module", name.GetBeforeFirst('\\'));
             Assert.Equal(10, name.GetPosFirst('\\'));
             Assert.Equal(10, name.GetPosLast('\\'));
         }
