@@ -80,7 +80,7 @@ namespace NSDawnOfWar2Mod
                 {
                     tmp.SetString(line);
                     tmp.SetString(tmp.GetAfterFirst('='));
-                    if (tmp.GetString().Contains("true"))
+                    if (tmp.GetString().ToLower().Contains("true"))
                     {
                         needs_dev = Boolean.Parse(tmp.GetAfterFirst(' '));
                     }
