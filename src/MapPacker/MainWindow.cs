@@ -64,7 +64,7 @@ namespace MapPacker
             }
             else
             {
-                string modpath = dowdir + "\\" + MModsBox.Items[MModsBox.SelectedIndex].ToString();
+                string modpath = Directory.GetFiles(dowdir, MModsBox.Items[MModsBox.SelectedIndex].ToString(), SearchOption.AllDirectories)[0];
                 DawnOfWar2Mod currentMod = new DawnOfWar2Mod(modpath);
 
                 string ModFolder = currentMod.GetFolder();

@@ -45,8 +45,8 @@ namespace MapPacker.Tests
                 }
             };
             closer.Start();
-            ((Button)window.Controls[button]).PerformClick();
-            closer.Stop();
+            try { ((Button)window.Controls[button]).PerformClick(); }
+            finally { closer.Stop(); }
         }
 
         private MainWindow Select(string module)
@@ -97,6 +97,19 @@ namespace MapPacker.Tests
             Assert.Equal(new[] { "Data/art/ui/icon.dds", "Data/readme.txt" }, Packed(Path.Combine(archives, "data.sga")));
             Assert.Equal(new[] { "Data/attrib/speed.rbf", "Data/attrib/units/marine.rbf" }, Packed(Path.Combine(archives, "attrib.sga")));
             Assert.Empty(Directory.GetFiles(Path.Combine(dowdir, "Tools", "bin"), "pack_*"));
+        }
+
+        [Fact]
+        public void CreateArchivesFindsAModuleInASubfolder()
+        {
+            Directory.CreateDirectory(Path.Combine(dowdir, "mods"));
+            File.Move(Path.Combine(dowdir, "second_mod.module"), Path.Combine(dowdir, "mods", "second_mod.module"));
+            using (MainWindow window = Select("second_mod.module"))
+            {
+                Click(window, "MCreateArchiveButton");
+                Assert.Equal("Success!", Assert.Single(shown).Text);
+            }
+            Assert.Equal(new[] { "Data/attrib/weapon.rbf" }, Packed(Path.Combine(dowdir, "SecondMod", "archives", "attrib.sga")));
         }
 
         [Fact]
