@@ -35,7 +35,10 @@ namespace MapPacker
             {
                 MSearchForSteam.Title = "Select the Steam executable...";
                 MSearchForSteam.Filter = "Steam.exe|Steam.exe";
-                MSearchForSteam.ShowDialog();
+                if (MSearchForSteam.ShowDialog() != DialogResult.OK)
+                {
+                    Environment.Exit(0);
+                }
 
                 tmp = MSearchForSteam.FileName;
             }
