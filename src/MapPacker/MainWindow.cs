@@ -82,13 +82,13 @@ namespace MapPacker
                 string BatModFolder = EscapeForBatch(ModFolder);
                 string BatModFile = EscapeForBatch(ModFile);
 
-                string securename_file = @".+\.(?!rbf)";
+                string all_but_rbf_regexp = @".+\.(?!rbf)";
 
                 string Data_Design_File =
                     "<Archive Name=\"data\" DefaultCompression=\"Buffer\" DefaultRoot=\"" +
                     dowdir + "\\" + ModFolder + "\" ArchiveFile=\"archives\\data.sga\">\n" +
-                    "<IncludeRule RegExp=\"" + securename_file + "\" MinSize=\"-1\" MaxSize=\"-1\" />\n" + // Alle Dateien außer .rbf
-                    "<CompressionRule RegExp=\"" + securename_file + "\" MinSize=\"-1\" MaxSize=\"-1\" CompressionType=\"Stream\" />\n" +
+                    "<IncludeRule RegExp=\"" + all_but_rbf_regexp + "\" MinSize=\"-1\" MaxSize=\"-1\" />\n" + // Alle Dateien außer .rbf
+                    "<CompressionRule RegExp=\"" + all_but_rbf_regexp + "\" MinSize=\"-1\" MaxSize=\"-1\" CompressionType=\"Stream\" />\n" +
                     "<TOC Name=\"Data\" Alias=\"DATA\" RelativeRoot=\"Data\\\" />\n" +
                     "<Directory Name=\"Data\" />\n" +
                     "</Archive>";
