@@ -140,7 +140,7 @@ namespace NSDawnOfWar2Mod
         public string GetWebsite() { if (website == null) { return "http://www.relicnews.com"; } return website; }
         public string GetContact() { if (contact == null) { return "No Contact information"; } return contact; }
         public string GetAuthor() { if (author == null) { return "No Author information"; } return author; }
-        public string GetImagePath() { if (image == null) { return Directory.GetCurrentDirectory() + "\\" + "Mod Loader\\cml_default.png"; } string tmp = Directory.GetCurrentDirectory() + "\\" + image; return tmp; }
+        public string GetImagePath() { if (image == null) { return Directory.GetCurrentDirectory() + "\\" + "Mod Loader\\cml_default.png"; } return Directory.GetCurrentDirectory() + "\\" + image; }
         public string GetUCSName() { if (ucsname == null) { return "No UCS-file specified"; } return ucsname; }
         public string GetDescriptionLong() { if (description_long == null) { return "No additional description"; } return description_long; }
         public string GetGameVersion() { if (gameversion == null) { return "No gameversion specified"; } return gameversion; }

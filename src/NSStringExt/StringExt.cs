@@ -70,9 +70,7 @@ namespace NSStringExt
                 counter++;
             }
 
-            string tmp = str.Remove(0, pos);
-
-            return tmp;
+            return str.Remove(0, pos);
         }
 
         public string GetAfterFirst(char search_chr)
@@ -94,9 +92,7 @@ namespace NSStringExt
                 counter++;
             }
 
-            string tmp = str.Remove(0, pos);
-
-            return tmp;
+            return str.Remove(0, pos);
         }
 
         public string GetBeforeLast(char search_chr)
@@ -116,9 +112,7 @@ namespace NSStringExt
                 counter++;
             }
 
-            string tmp = str.Remove(pos, str.Length - pos);
-
-            return tmp;
+            return str.Remove(pos, str.Length - pos);
         }
 
         public string GetBeforeFirst(char search_chr)
@@ -139,9 +133,7 @@ namespace NSStringExt
                 counter++;
             }
 
-            string tmp = str.Remove(pos, str.Length - pos);
-
-            return tmp;
+            return str.Remove(pos, str.Length - pos);
         }
     }
 }
